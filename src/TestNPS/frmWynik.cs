@@ -37,7 +37,7 @@ namespace TestBravermana
 
                 tb1.AppendText(Form1.ListaW[obszar].Nazwa + "\n");
 
-                procent = (int)(Math.Round((((double)sumDom / (double)ilePytDom[obszar])), 2) * 100);
+                procent = (int)Math.Round(Math.Round((((double)sumDom / (double)ilePytDom[obszar])), 2) * 100);
                 Form1.ListaW[obszar].procDominacja = procent;
                 tb1.AppendText("Dominacja " + procent.ToString() + "%    (" + sumDom.ToString() + "/" + ilePytDom[obszar].ToString() + ")\n");
                 tb1.AppendText("     ");
@@ -47,7 +47,7 @@ namespace TestBravermana
                 }
                 tb1.AppendText("\n");
 
-                procent = (int)(Math.Round((((double)sumDef / (double)ilePytanDef[obszar])), 2) * 100);
+                procent = (int)Math.Round(Math.Round((((double)sumDef / (double)ilePytanDef[obszar])), 2) * 100);
                 Form1.ListaW[obszar].procDeficyt = procent;
                 tb1.AppendText("Deficyt " + procent.ToString() + "%   (" + sumDef.ToString() + "/" + ilePytanDef[obszar].ToString() + ")\n");
                 tb1.AppendText("     ");
