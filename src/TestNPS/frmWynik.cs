@@ -35,29 +35,29 @@ namespace TestBravermana
                 sumDom = Form1.ListaW[obszar].dominacja.Sum();
                 sumDef = Form1.ListaW[obszar].deficyt.Sum();
 
-                tb1.AppendText(Form1.ListaW[obszar].Nazwa + "\n");
+                tb1.AppendText(Form1.ListaW[obszar].Nazwa + "\r\n");
 
                 procent = (int)Math.Round(Math.Round((((double)sumDom / (double)ilePytDom[obszar])), 2) * 100);
                 Form1.ListaW[obszar].procDominacja = procent;
-                tb1.AppendText("Dominacja " + procent.ToString() + "%    (" + sumDom.ToString() + "/" + ilePytDom[obszar].ToString() + ")\n");
+                tb1.AppendText("Dominacja " + procent.ToString() + "%    (" + sumDom.ToString() + "/" + ilePytDom[obszar].ToString() + ")\r\n");
                 tb1.AppendText("     ");
                 for (int i = 0; i < 4; i++)
                 {
                     tb1.AppendText(nazwaObsz[i] + " " + Form1.ListaW[obszar].dominacja[i].ToString() + "; ");
                 }
-                tb1.AppendText("\n");
+                tb1.AppendText("\r\n");
 
                 procent = (int)Math.Round(Math.Round((((double)sumDef / (double)ilePytanDef[obszar])), 2) * 100);
                 Form1.ListaW[obszar].procDeficyt = procent;
-                tb1.AppendText("Deficyt " + procent.ToString() + "%   (" + sumDef.ToString() + "/" + ilePytanDef[obszar].ToString() + ")\n");
+                tb1.AppendText("Deficyt " + procent.ToString() + "%   (" + sumDef.ToString() + "/" + ilePytanDef[obszar].ToString() + ")\r\n");
                 tb1.AppendText("     ");
                 for (int i = 0; i < 4; i++)
                 {
                     tb1.AppendText(nazwaObsz[i] + " " + Form1.ListaW[obszar].deficyt[i].ToString() + "; ");
                 }
-                tb1.AppendText("\n\n");
+                tb1.AppendText("\r\n\r\n");
 
-                tb1.AppendText("==========================================\n");
+                tb1.AppendText("==========================================\r\n");
             }
         }
 

@@ -73,6 +73,7 @@ namespace TestNPS.Tests
             {
                 wynik.Show();
                 string tekst = string.Join("\n", Pole<TextBox>(wynik, "tb1").Lines);
+                Assert.DoesNotContain("\n", Pole<TextBox>(wynik, "tb1").Text.Replace("\r\n", ""));
                 Assert.Contains("Acetylocholina\nDominacja 58%    (29/50)\n     Umysł 10; Fizyczność 9; Osobowość 5; Charakter 5; \n" +
                     "Deficyt 0%   (0/25)\n     Umysł 0; Fizyczność 0; Osobowość 0; Charakter 0; \n", tekst);
                 Assert.Contains("Serotonina\nDominacja 0%    (0/50)\n     Umysł 0; Fizyczność 0; Osobowość 0; Charakter 0; \n" +
