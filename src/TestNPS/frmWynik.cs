@@ -30,30 +30,30 @@ namespace TestBravermana
             int sumDef = 0; // suma deficyt
             int procent;    // tu wynik procentowy
 
-            for (int obszar = 0; obszar < 5; obszar++)
+            for (int grupa = 0; grupa < 5; grupa++)
             {
-                sumDom = Form1.ListaW[obszar].dominacja.Sum();
-                sumDef = Form1.ListaW[obszar].deficyt.Sum();
+                sumDom = Form1.ListaW[grupa].dominacja.Sum();
+                sumDef = Form1.ListaW[grupa].deficyt.Sum();
 
-                tb1.AppendText(Form1.ListaW[obszar].Nazwa + "\r\n");
+                tb1.AppendText(Form1.ListaW[grupa].Nazwa + "\r\n");
 
-                procent = (int)Math.Round(Math.Round((((double)sumDom / (double)ilePytDom[obszar])), 2) * 100);
-                Form1.ListaW[obszar].procDominacja = procent;
-                tb1.AppendText("Dominacja " + procent.ToString() + "%    (" + sumDom.ToString() + "/" + ilePytDom[obszar].ToString() + ")\r\n");
+                procent = (int)Math.Round(Math.Round((double)sumDom / ilePytDom[grupa], 2) * 100);
+                Form1.ListaW[grupa].procDominacja = procent;
+                tb1.AppendText("Dominacja " + procent.ToString() + "%    (" + sumDom.ToString() + "/" + ilePytDom[grupa].ToString() + ")\r\n");
                 tb1.AppendText("     ");
                 for (int i = 0; i < 4; i++)
                 {
-                    tb1.AppendText(nazwaObsz[i] + " " + Form1.ListaW[obszar].dominacja[i].ToString() + "; ");
+                    tb1.AppendText(nazwaObsz[i] + " " + Form1.ListaW[grupa].dominacja[i].ToString() + "; ");
                 }
                 tb1.AppendText("\r\n");
 
-                procent = (int)Math.Round(Math.Round((((double)sumDef / (double)ilePytanDef[obszar])), 2) * 100);
-                Form1.ListaW[obszar].procDeficyt = procent;
-                tb1.AppendText("Deficyt " + procent.ToString() + "%   (" + sumDef.ToString() + "/" + ilePytanDef[obszar].ToString() + ")\r\n");
+                procent = (int)Math.Round(Math.Round((double)sumDef / ilePytanDef[grupa], 2) * 100);
+                Form1.ListaW[grupa].procDeficyt = procent;
+                tb1.AppendText("Deficyt " + procent.ToString() + "%   (" + sumDef.ToString() + "/" + ilePytanDef[grupa].ToString() + ")\r\n");
                 tb1.AppendText("     ");
                 for (int i = 0; i < 4; i++)
                 {
-                    tb1.AppendText(nazwaObsz[i] + " " + Form1.ListaW[obszar].deficyt[i].ToString() + "; ");
+                    tb1.AppendText(nazwaObsz[i] + " " + Form1.ListaW[grupa].deficyt[i].ToString() + "; ");
                 }
                 tb1.AppendText("\r\n\r\n");
 
