@@ -62,11 +62,9 @@ namespace TestBravermana
         }
 
         // jeżeli znak nie jest literą lub cyfrą to zamienia go na SPACE
-        string PoprawnyNapis(string Swej)
+        string PoprawnyNapis(string Wej)
         {
             string Nowy = "";
-            string Wej = Swej;
-            Nowy = "";
             int i, j = Wej.Length;
 
             for (i = 0; i < j; i++)
@@ -243,8 +241,7 @@ namespace TestBravermana
             }
 
             Form1.Nazwisko = tb_Nazwisko.Text;
-            string temp = BezPolskichZnakow(tb_Nazwisko.Text);
-            DobreNazwisko = PoprawnyNapis(temp);
+            DobreNazwisko = PoprawnyNapis(BezPolskichZnakow(tb_Nazwisko.Text));
             panelNazwisko.Visible = false;
             ZapiszDoPlikuXTB();
         }
@@ -263,8 +260,7 @@ namespace TestBravermana
                 }
 
                 Form1.Nazwisko = tb_Nazwisko.Text;
-                string temp = BezPolskichZnakow(tb_Nazwisko.Text);
-                DobreNazwisko = PoprawnyNapis(temp);
+                DobreNazwisko = PoprawnyNapis(BezPolskichZnakow(tb_Nazwisko.Text));
                 panelNazwisko.Visible = false;
                 ZapiszDoPlikuXTB();
                 return;
