@@ -221,12 +221,10 @@ namespace TestBravermana
 
         private void frmWynik_Paint(object sender, PaintEventArgs e)
         {
-            Color ZIZ = Color.DarkBlue;
-            Color DOD = Color.LightBlue;
             LinearGradientBrush Pedzel = new LinearGradientBrush(
                 new Rectangle(0, 0, this.Width, this.Height),
-                ZIZ,
-                DOD,
+                Color.DarkBlue,
+                Color.LightBlue,
                 45.0f, true);
             e.Graphics.FillRectangle(Pedzel, new Rectangle(0, 0, this.Width, this.Height));
         }
